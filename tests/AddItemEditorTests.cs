@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using FX_ERP_Client;
 using PrileVex.Finance.Common;
 using PrileVex.Finance.Statement.PlugInterface.StatementClient;
@@ -37,6 +40,57 @@ namespace StatementClient.Tests
             {
                 Assert.DoesNotContain(ch.ToString(), Encode("QS(1001,期末余额)本报表单位名称"));
             }
+        }
+
+        [Fact]
+        public void CellButton_EditsTheRowThroughTheFormulaDialogOrTheUnitCombo()
+        {
+            string sStored = "<3><12><" + Encode("QS(1001)") + ">";
+            TOCXContainerForm c = Show(B64(sStored) + "~FX_ERP|FXERPAIC~<Parameter><UserCode>7</UserCode></Parameter>~num~" + Columns + "~" + B64("[3~1001余额]") + "~");
+            DataGridView grid = All<DataGridView>(c)[0];
+
+            string sShown = null;
+            Timer answer = new Timer();
+            answer.Interval = 50;
+            answer.Tick += delegate
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dlg == null)
+                {
+                    return;
+                }
+                answer.Stop();
+                TextBox[] boxes = All<TextBox>(dlg);
+                if (boxes.Length < 3)
+                {
+                    dlg.Close();
+                    return;
+                }
+                sShown = boxes[0].Text + "|" + boxes[1].Text + "|" + boxes[2].Text;
+                boxes[0].Text = "QS(1002)";
+                boxes[1].Text = "1002余额";
+                boxes[2].Text = "13";
+                ((Button)dlg.AcceptButton).PerformClick();
+            };
+            answer.Start();
+            ClickFormulaButton(grid, 0);
+            Assert.Equal("QS(1001)|1001余额|12", sShown);
+
+            ClickFormulaButton(grid, 1);
+            All<ComboBox>(c)[0].SelectedIndex = 1;
+
+            string sFormula, sDisp, sError;
+            Assert.True(c.GetFormulaString(out sFormula, out sError), sError);
+            Assert.True(c.GetFormulaDispString(out sDisp, out sError), sError);
+            Assert.Equal("<3><13><" + Encode("QS(1002)") + ">", sFormula);
+            Assert.Equal("[3~1002余额]", sDisp);
+        }
+
+        /// <summary>A click on the button in the formula column of a row.</summary>
+        private static void ClickFormulaButton(DataGridView grid, int iRow)
+        {
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, iRow) });
         }
 
         [Fact]

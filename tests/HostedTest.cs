@@ -37,7 +37,7 @@ namespace StatementClient.Tests
             All<CheckBox>(container)[0].Checked = true;
         }
 
-        private static T[] All<T>(Control c) where T : Control
+        protected static T[] All<T>(Control c) where T : Control
         {
             return c.Controls.Cast<Control>().SelectMany(x => (x is T ? new[] { (T)x } : new T[0]).Concat(All<T>(x))).ToArray();
         }
