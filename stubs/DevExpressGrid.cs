@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid
             Table.AllowUserToAddRows = false;
             Table.RowHeadersVisible = false;
             Table.CellContentClick += Table_CellContentClick;
-            Table.MouseDown += (s, e) => (MainView as GridView)?.OnMouseDown(e);
+            Table.MouseDown += (s, e) => ((GridView)MainView).OnMouseDown(e);
             Controls.Add(Table);
         }
 
@@ -44,8 +44,7 @@ namespace DevExpress.XtraGrid
             set
             {
                 Table.Columns.Clear();
-                GridView view = MainView as GridView;
-                IEnumerable<GridColumn> shown = view == null ? Enumerable.Empty<GridColumn>() : view.Columns
+                IEnumerable<GridColumn> shown = ((GridView)MainView).Columns
                     .Where(c => c.VisibleIndex >= 0 && (c.Options & ColumnOptions.Invisible) == 0)
                     .OrderBy(c => c.VisibleIndex);
                 foreach (GridColumn c in shown)
