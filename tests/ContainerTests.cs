@@ -66,6 +66,8 @@ namespace StatementClient.Tests
 
             Tick(c);
             Assert.Equal("1", Disp(c));
+
+            Assert.IsType<AxC06BDCtl.AxfrmBDInput>(Show("~FX_ERP|CHGINP~KM").Controls[0]);
         }
 
         [Fact]
@@ -109,7 +111,7 @@ namespace StatementClient.Tests
         }
 
         [Fact]
-        public void CheckFormula_WithoutSeparatorIsAcceptedUncheckedAndWithoutBracesFails()
+        public void CheckFormula_WithoutSeparatorIsAcceptedUncheckedAndMalformedFails()
         {
             TOCXContainerForm c = Show("~FX_ERP|FXERPZH~<Parameter/>");
             string sError;
@@ -118,6 +120,9 @@ namespace StatementClient.Tests
             Assert.Equal("", Formula(c, out sError));
 
             Assert.False(c.CheckFormula("STATE囧显示", out sError));
+
+            Assert.False(c.CheckFormula("{FX_ERP|FXERPZH}囧显示", out sError));
+            Assert.Equal("公式格式不正确", sError);
         }
     }
 }

@@ -530,9 +530,14 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 else
                 {
                     // With more than one ';', only the first one separates the two parts. For
-                    // example, "A;B;C" gives identifier "A" and state "B;C". This branch needs at
-                    // least one ';'. Without one, IndexOf returns -1 and Substring throws.
+                    // example, "A;B;C" gives identifier "A" and state "B;C". Without a ';' the
+                    // formula is malformed.
                     int iSemicolonAt = s.IndexOf(";");
+                    if (iSemicolonAt < 0)
+                    {
+                        sError = "公式格式不正确";
+                        return false;
+                    }
                     sBeginFlag = s.Substring(0, iSemicolonAt);
                     sBizState = s.Substring((iSemicolonAt + 1), s.Length - (iSemicolonAt + 1));
                 }
@@ -619,6 +624,7 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 return true;
             }
 
+            sError = "公式格式不正确";
             return false;
         }
 
@@ -698,7 +704,9 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                         if (this.m_Identify == "FX_ERP|CHGINP")
                         {
                             this.m_SIdenty = tParams[2];
-                            this.m_Parameter = tParams[3];
+                            // Field 3 is optional: a title with three fields keeps the empty parameter.
+                            if (tParams.Length >= 4)
+                                this.m_Parameter = tParams[3];
  
                         }
                         else
