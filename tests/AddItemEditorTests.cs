@@ -40,6 +40,11 @@ namespace StatementClient.Tests
             {
                 Assert.DoesNotContain(ch.ToString(), Encode("QS(1001,期末余额)本报表单位名称"));
             }
+
+            // With nothing stored yet, the unit-name column starts with the unit-name option.
+            c = Show("~FX_ERP|FXERPAIC~<Parameter/>~num~" + Columns);
+            Assert.True(c.GetFormulaString(out sFormula, out sError), sError);
+            Assert.EndsWith("<1><><" + Encode("本报表单位名称") + ">", sFormula);
         }
 
         [Fact]
@@ -77,6 +82,8 @@ namespace StatementClient.Tests
             Assert.Equal("QS(1001)|1001余额|12", sShown);
 
             ClickFormulaButton(grid, 1);
+            ClickFormulaButton(grid, 1);
+            Assert.Single(All<ComboBox>(c));
             All<ComboBox>(c)[0].SelectedIndex = 1;
 
             string sFormula, sDisp, sError;
@@ -84,6 +91,12 @@ namespace StatementClient.Tests
             Assert.True(c.GetFormulaDispString(out sDisp, out sError), sError);
             Assert.Equal("<3><13><" + Encode("QS(1002)") + ">", sFormula);
             Assert.Equal("[3~1002余额]", sDisp);
+
+            // Reloaded, the cleared unit-name column stays cleared.
+            c = Show(B64(sFormula) + "~FX_ERP|FXERPAIC~<Parameter/>~num~" + Columns + "~" + B64(sDisp) + "~");
+            string sReloaded;
+            Assert.True(c.GetFormulaString(out sReloaded, out sError), sError);
+            Assert.Equal(sFormula, sReloaded);
         }
 
         /// <summary>A click on the button in the formula column of a row.</summary>

@@ -55,11 +55,15 @@ namespace FX_ERP_Client
             SortedList<string, string> slFormulaDisp = AnalyseFormulaDisp(m_sFormulaDisp);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                // Non-numeric columns default to the unit-name option. Numeric columns (type 5)
-                // are reset to DBNull below, so with no stored formula they open the editor in add
-                // mode.
-                dr["FormulaDisp"] = "本报表单位名称";
-                dr["Formula"] = "本报表单位名称";
+                // Non-numeric columns default to the unit-name option while nothing is stored yet;
+                // once formulas are stored, a column missing from them was cleared. Numeric columns
+                // (type 5) are reset to DBNull below, so with no stored formula they open the editor
+                // in add mode.
+                if (string.IsNullOrEmpty(m_sFormula))
+                {
+                    dr["FormulaDisp"] = "本报表单位名称";
+                    dr["Formula"] = "本报表单位名称";
+                }
                 int iColType = Convert.ToInt32(dr["COLUMNTYPE"]);
                 switch (iColType)
                 {
@@ -254,7 +258,13 @@ namespace FX_ERP_Client
 
             if (sColType != "5")//数值列可以直接调用FMIS公式设置界面设置，其他列必须选择单位
             {
+                // The combo box of an earlier click is released, so only one stays on the form.
+                if (cbUnitName != null)
+                {
+                    cbUnitName.Dispose();
+                }
                 DevExpress.XtraEditors.ComboBoxEdit cb = new DevExpress.XtraEditors.ComboBoxEdit();
+                cbUnitName = cb;
                 this.Controls.Add(cb);
                 cb.Properties.Items.Add("本报表单位名称");
                 // The empty option lets the user clear a column's formula.
@@ -368,6 +378,7 @@ namespace FX_ERP_Client
             dr["Formula"] = cb.Properties.Items[cb.SelectedIndex].ToString();
         }
 
+        private DevExpress.XtraEditors.ComboBoxEdit cbUnitName = null;
         private Point pHit = new Point();
         private void gvAddItem_MouseDown(object sender, MouseEventArgs e)
         {
