@@ -100,7 +100,7 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
             base.Dispose(disposing);
         }
 
-        #region Code Not logically Altered by Codemerger
+        #region 组件设计器生成的代码
 
         /// <summary> 
         /// 设计器支持所需的方法 - 不要使用代码编辑器 
@@ -155,8 +155,8 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
             formula = "";
             sError = "";
 
-            string sOFormula = "";
-            return this.GetFormulaByOCX(out formula, out sOFormula, out sError);
+            string sFormulaDisp = "";
+            return this.GetFormulaByOCX(out formula, out sFormulaDisp, out sError);
         }
 
         /// <summary>
@@ -496,7 +496,7 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
             }
             if (sFormula != "" && sDispFormula != "")
             {
-                if (!InpressFormula(sFormula, sDispFormula, out sError))
+                if (!InterpretFormula(sFormula, sDispFormula, out sError))
                     return false;
             }
 
@@ -504,11 +504,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
         }
 
         //解释公式
-        private bool InpressFormula(string sFormula, string sDispFormula, out string sError)
+        private bool InterpretFormula(string sFormula, string sDispFormula, out string sError)
         {
             sError = "";
 
-            string sDispName = sDispFormula;
             string sBeginFlag = "";
             string sBizState = "";
             int iBeginAt = sFormula.IndexOf("{");
@@ -551,62 +550,62 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     //考核指标卡片取数
                     case "FX_ERP|FXERPZH":
                         {
-                            AxC06GDCtl.AxfrmZHQSSet formPreeMagicZHQS = (AxC06GDCtl.AxfrmZHQSSet)m_CommonHost;
-                            formPreeMagicZHQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmZHQSSet formZHQS = (AxC06GDCtl.AxfrmZHQSSet)m_CommonHost;
+                            formZHQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPYW":
                         {
-                            AxC06GDCtl.AxfrmYWQSSet formPreeMagicYWQS = (AxC06GDCtl.AxfrmYWQSSet)m_CommonHost;
-                            formPreeMagicYWQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmYWQSSet formYWQS = (AxC06GDCtl.AxfrmYWQSSet)m_CommonHost;
+                            formYWQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPDXSX":
                         {
-                            AxC06GDCtl.AxfrmDXSXQSSet formPreeMagicDXSXQS = (AxC06GDCtl.AxfrmDXSXQSSet)m_CommonHost;
-                            formPreeMagicDXSXQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmDXSXQSSet formDXSXQS = (AxC06GDCtl.AxfrmDXSXQSSet)m_CommonHost;
+                            formDXSXQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPYS":
                         {
-                            AxC06GDCtl.AxfrmYSQSSet formPreeMagicYSQS = (AxC06GDCtl.AxfrmYSQSSet)m_CommonHost;
-                            formPreeMagicYSQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmYSQSSet formYSQS = (AxC06GDCtl.AxfrmYSQSSet)m_CommonHost;
+                            formYSQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPDY":
                         {
-                            AxC06GDCtl.AxfrmDYQSSet formPreeMagicDYQS = (AxC06GDCtl.AxfrmDYQSSet)m_CommonHost;
-                            formPreeMagicDYQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmDYQSSet formDYQS = (AxC06GDCtl.AxfrmDYQSSet)m_CommonHost;
+                            formDYQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPDXYW":
                         {
-                            AxC06GDCtl.AxfrmDXYWYSSet formPreeMagicDXYWYSQS = (AxC06GDCtl.AxfrmDXYWYSSet)m_CommonHost;
-                            formPreeMagicDXYWYSQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmDXYWYSSet formDXYWYSQS = (AxC06GDCtl.AxfrmDXYWYSSet)m_CommonHost;
+                            formDXYWYSQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPZB":
                         {
-                            AxC06GDCtl.AxfrmZBQSSet formPreeMagicZBQS = (AxC06GDCtl.AxfrmZBQSSet)m_CommonHost;
-                            formPreeMagicZBQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmZBQSSet formZBQS = (AxC06GDCtl.AxfrmZBQSSet)m_CommonHost;
+                            formZBQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPAVG":
                         {
-                            AxC06GDCtl.AxfrmAVGQSSet formPreeMagicAVGQS = (AxC06GDCtl.AxfrmAVGQSSet)m_CommonHost;
-                            formPreeMagicAVGQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmAVGQSSet formAVGQS = (AxC06GDCtl.AxfrmAVGQSSet)m_CommonHost;
+                            formAVGQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPKZ":
                         {
-                            AxC06GDCtl.AxfrmExtendQSSet formPreeMagicExtendQS = (AxC06GDCtl.AxfrmExtendQSSet)m_CommonHost;
-                            formPreeMagicExtendQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmExtendQSSet formExtendQS = (AxC06GDCtl.AxfrmExtendQSSet)m_CommonHost;
+                            formExtendQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                     case "FX_ERP|FXERPGZM":
                         {
-                            AxC06GDCtl.AxfrmGZMHZQSSet formPreeMagicGZMHZQS = (AxC06GDCtl.AxfrmGZMHZQSSet)m_CommonHost;
-                            formPreeMagicGZMHZQS.xFormulaMagic(sBizState, sDispName);
+                            AxC06GDCtl.AxfrmGZMHZQSSet formGZMHZQS = (AxC06GDCtl.AxfrmGZMHZQSSet)m_CommonHost;
+                            formGZMHZQS.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
 
@@ -614,7 +613,7 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     case "FX_ERP|FXERPAIDXFLHZ":
                         {
                             AxC06BDCtl.AxfrmGLDXLXAPPENDQS formFXERPAIDXFLHZ = (AxC06BDCtl.AxfrmGLDXLXAPPENDQS)m_CommonHost;
-                            formFXERPAIDXFLHZ.xFormulaMagic(sBizState, sDispName);
+                            formFXERPAIDXFLHZ.xFormulaMagic(sBizState, sDispFormula);
                             break;
                         }
                 }
@@ -794,11 +793,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     }
                 case "FX_ERP|FXERPBYWQSAI":
                     {
-                        AxC06BDCtl.AxfrmBasicQSAppend list = new AxC06BDCtl.AxfrmBasicQSAppend();
-                        list.Dock = DockStyle.Fill;
-                        this.Controls.Add(list);
+                        AxC06BDCtl.AxfrmBasicQSAppend formBasicQSAppend = new AxC06BDCtl.AxfrmBasicQSAppend();
+                        formBasicQSAppend.Dock = DockStyle.Fill;
+                        this.Controls.Add(formBasicQSAppend);
 
-                        m_CommonHost = list;
+                        m_CommonHost = formBasicQSAppend;
                         break;
                     }
                 case "FX_ERP|FXERPYW":
@@ -1289,8 +1288,7 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
 
             // The first switch initialises the form. On the first failure it shows the form's
             // message and returns, which also skips the border step in the second switch.
-            string varTemp = this.m_Parameter;
-            string temp = "";
+            string sError = "";
 
             #region OCX接口
 
@@ -1300,10 +1298,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 //用友基本引用
                 case "FX_ERP|FXERPBYWQS":
                     AxC06GDCtl.AxfrmBasicYWQS formBasicYWQS = (AxC06GDCtl.AxfrmBasicYWQS)m_CommonHost;
-                    bool bResult1 = formBasicYWQS.InitFrm(varTemp, ref temp);
+                    bool bResult1 = formBasicYWQS.InitFrm(m_Parameter, ref sError);
                     if (!bResult1)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1313,14 +1311,14 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     // The message buffer is cleared before forms that take the stored formulas. In
                     // the other cases it starts empty, and the return after any failure keeps a
                     // stale message from reaching a later call.
-                    temp = "";
+                    sError = "";
                     // These forms receive the column property, the hidden, real and display
                     // formulas decoded from the title, so they can restore an existing definition.
-                    bool bResultAppend = formBasicQSAppend.InitFrm(varTemp, m_SColProp, m_sOFormula,
-                        m_sFormula, m_sFormulaDisp, ref temp);
+                    bool bResultAppend = formBasicQSAppend.InitFrm(m_Parameter, m_SColProp, m_sOFormula,
+                        m_sFormula, m_sFormulaDisp, ref sError);
                     if (!bResultAppend)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1328,10 +1326,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 //考核指标-卡片
                 case "FX_ERP|FXERPZH":
                     AxC06GDCtl.AxfrmZHQSSet formFXERPZH = (AxC06GDCtl.AxfrmZHQSSet)m_CommonHost;
-                    bool bResult2 = formFXERPZH.InitFrm(varTemp, ref temp);
+                    bool bResult2 = formFXERPZH.InitFrm(m_Parameter, ref sError);
                     if (!bResult2)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1339,10 +1337,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 //用友基本
                 case "FX_ERP|FXERPYW":
                     AxC06GDCtl.AxfrmYWQSSet formFXERPYW = (AxC06GDCtl.AxfrmYWQSSet)m_CommonHost;
-                    bool bResult3 = formFXERPYW.InitFrm(varTemp, ref temp);
+                    bool bResult3 = formFXERPYW.InitFrm(m_Parameter, ref sError);
                     if (!bResult3)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1350,10 +1348,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 //对象属性值
                 case "FX_ERP|FXERPDXSX":
                     AxC06GDCtl.AxfrmDXSXQSSet formFXERPDXSX = (AxC06GDCtl.AxfrmDXSXQSSet)m_CommonHost;
-                    bool bResult4 = formFXERPDXSX.InitFrm(varTemp, ref temp);
+                    bool bResult4 = formFXERPDXSX.InitFrm(m_Parameter, ref sError);
                     if (!bResult4)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break; 
@@ -1361,75 +1359,75 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 //预算
                 case "FX_ERP|FXERPYS":
                     AxC06GDCtl.AxfrmYSQSSet formFXERPYS = (AxC06GDCtl.AxfrmYSQSSet)m_CommonHost;
-                    bool bResult5 = formFXERPYS.InitFrm(varTemp, ref temp);
+                    bool bResult5 = formFXERPYS.InitFrm(m_Parameter, ref sError);
                     if (!bResult5)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
                 //对应预算
                 case "FX_ERP|FXERPDY":
                     AxC06GDCtl.AxfrmDYQSSet formFXERPDY = (AxC06GDCtl.AxfrmDYQSSet)m_CommonHost;
-                    bool bResult6 = formFXERPDY.InitFrm(varTemp, ref temp);
+                    bool bResult6 = formFXERPDY.InitFrm(m_Parameter, ref sError);
                     if (!bResult6)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
                 case "FX_ERP|FXERPDXYW":
                     AxC06GDCtl.AxfrmDXYWYSSet formFXERPDXYW = (AxC06GDCtl.AxfrmDXYWYSSet)m_CommonHost;
-                    bool bResult7 = formFXERPDXYW.InitFrm(varTemp, ref temp);
+                    bool bResult7 = formFXERPDXYW.InitFrm(m_Parameter, ref sError);
                     if (!bResult7)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
                 case "FX_ERP|FXERPZB":
                     AxC06GDCtl.AxfrmZBQSSet formFXERPZB = (AxC06GDCtl.AxfrmZBQSSet)m_CommonHost;
-                    bool bResult8 = formFXERPZB.InitFrm(varTemp, ref temp);
+                    bool bResult8 = formFXERPZB.InitFrm(m_Parameter, ref sError);
                     if (!bResult8)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
                 case "FX_ERP|FXERPAVG":
                     AxC06GDCtl.AxfrmAVGQSSet formFXERPAVG = (AxC06GDCtl.AxfrmAVGQSSet)m_CommonHost;
-                    bool bResult9 = formFXERPAVG.InitFrm(varTemp, ref temp);
+                    bool bResult9 = formFXERPAVG.InitFrm(m_Parameter, ref sError);
                     if (!bResult9)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
                 case "FX_ERP|FXERPKZ":
                     AxC06GDCtl.AxfrmExtendQSSet formFXERPKZ = (AxC06GDCtl.AxfrmExtendQSSet)m_CommonHost;
-                    bool bResult10 = formFXERPKZ.InitFrm(varTemp, ref temp);
+                    bool bResult10 = formFXERPKZ.InitFrm(m_Parameter, ref sError);
                     if (!bResult10)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
                 case "FX_ERP|FXERPDJHZ":
-                    AxC06GDCtl.AxfrmDJHZQSSet formFXERPDjhz = (AxC06GDCtl.AxfrmDJHZQSSet)m_CommonHost;
-                    bool bResult11 = formFXERPDjhz.InitFrm(varTemp, ref temp);
+                    AxC06GDCtl.AxfrmDJHZQSSet formFXERPDJHZ = (AxC06GDCtl.AxfrmDJHZQSSet)m_CommonHost;
+                    bool bResult11 = formFXERPDJHZ.InitFrm(m_Parameter, ref sError);
                     if (!bResult11)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
 
                 case "FX_ERP|FXERPGZM":
                     AxC06GDCtl.AxfrmGZMHZQSSet form_FXERPGZM = (AxC06GDCtl.AxfrmGZMHZQSSet)m_CommonHost;
-                    bool bResult_FXERPGZM = form_FXERPGZM.InitFrm(varTemp, ref temp);
+                    bool bResult_FXERPGZM = form_FXERPGZM.InitFrm(m_Parameter, ref sError);
                     if (!bResult_FXERPGZM)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1437,10 +1435,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 //用友预算细分新功能
                 case "FX_ERP|FXERPYSQS":
                     AxC06GDCtl.AxfrmNewYSQSSet newYSQS = (AxC06GDCtl.AxfrmNewYSQSSet)m_CommonHost;
-                    bool bResultNewYSQS = newYSQS.InitFrm(varTemp, ref temp);
+                    bool bResultNewYSQS = newYSQS.InitFrm(m_Parameter, ref sError);
                     if (!bResultNewYSQS)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1449,12 +1447,12 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXERPAI":
                     {
                         AxC06BDCtl.AxfrmYSAPPENDQS formFXERPAI = (AxC06BDCtl.AxfrmYSAPPENDQS)m_CommonHost;
-                        temp = "";
-                        bool bResult_FXERPAI = formFXERPAI.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        sError = "";
+                        bool bResult_FXERPAI = formFXERPAI.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_FXERPAI)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1466,11 +1464,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                             (FX_ERP_Client.SetAddItemCommonFetchNew)m_CommonHost;
                         // This form also receives the column XML (title field 4). Its message
                         // comes back as an out parameter.
-                        bool bResult_FXERPAIC = formFXERPAIC.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, m_ColumnXML, out temp);
+                        bool bResult_FXERPAIC = formFXERPAIC.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, m_ColumnXML, out sError);
                         if (!bResult_FXERPAIC)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1479,10 +1477,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXERPYSZXQSSET":
                     {
                         AxC06GDCtl.AxfrmYSZXQSSet formYSZXQSSET = (AxC06GDCtl.AxfrmYSZXQSSet)m_CommonHost;
-                        bool bResultYSZXQSSET = formYSZXQSSET.InitFrm(varTemp, ref temp);
+                        bool bResultYSZXQSSET = formYSZXQSSET.InitFrm(m_Parameter, ref sError);
                         if (!bResultYSZXQSSET)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1491,12 +1489,12 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXERPAIYSZXQS":
                     {
                         AxC06BDCtl.AxfrmYSZXQS formFXERPYSZXQS = (AxC06BDCtl.AxfrmYSZXQS)m_CommonHost;
-                        temp = "";
-                        bool bResult_FXERPYSZXQS = formFXERPYSZXQS.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        sError = "";
+                        bool bResult_FXERPYSZXQS = formFXERPYSZXQS.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_FXERPYSZXQS)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1505,10 +1503,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXERPYSBZCB":
                     {
                         AxC06GDCtl.AxfrmYSDEQSSet formYSBZCB = (AxC06GDCtl.AxfrmYSDEQSSet)m_CommonHost;
-                        bool bResultYSBZCB = formYSBZCB.InitFrm(varTemp, ref temp);
+                        bool bResultYSBZCB = formYSBZCB.InitFrm(m_Parameter, ref sError);
                         if (!bResultYSBZCB)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1517,12 +1515,12 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXERPAIDXFLHZ":
                     {
                         AxC06BDCtl.AxfrmGLDXLXAPPENDQS formFXERPAIDXFLHZ = (AxC06BDCtl.AxfrmGLDXLXAPPENDQS)m_CommonHost;
-                        bool bResult_FXERPAIDXFLHZ = formFXERPAIDXFLHZ.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        bool bResult_FXERPAIDXFLHZ = formFXERPAIDXFLHZ.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                        
                         if (!bResult_FXERPAIDXFLHZ)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1532,11 +1530,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|CHERPZH":
                     {
                         AxC06BDCtl.AxfrmZHBDQS formCHERPZH = (AxC06BDCtl.AxfrmZHBDQS)m_CommonHost;
-                        bool bResult_CHERPZH = formCHERPZH.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        bool bResult_CHERPZH = formCHERPZH.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_CHERPZH)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1545,11 +1543,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|CHERPDX":
                     {
                         AxC06BDCtl.AxfrmDXBDQS formCHERPDX = (AxC06BDCtl.AxfrmDXBDQS)m_CommonHost;
-                        bool bResult_CHERPDX = formCHERPDX.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        bool bResult_CHERPDX = formCHERPDX.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_CHERPDX)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1557,11 +1555,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|CHERPZHDX":
                     {
                         AxC06BDCtl.AxfrmZHDXBDQS formCHERPZHDX = (AxC06BDCtl.AxfrmZHDXBDQS)m_CommonHost;
-                        bool bResult_CHERPZHDX = formCHERPZHDX.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        bool bResult_CHERPZHDX = formCHERPZHDX.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_CHERPZHDX)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1569,11 +1567,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|CHERPDXFL":
                     {
                         AxC06BDCtl.AxfrmDXFLBDQS formCHERPDXFL = (AxC06BDCtl.AxfrmDXFLBDQS)m_CommonHost;
-                        bool bResult_CHERPDXFL = formCHERPDXFL.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        bool bResult_CHERPDXFL = formCHERPDXFL.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_CHERPDXFL)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1581,11 +1579,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|CHERPYWFL":
                     {
                         AxC06BDCtl.AxfrmYWFLBDQS formCHERPYWFL = (AxC06BDCtl.AxfrmYWFLBDQS)m_CommonHost;
-                        bool bResult_CHERPYWFL = formCHERPYWFL.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        bool bResult_CHERPYWFL = formCHERPYWFL.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_CHERPYWFL)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1593,23 +1591,23 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|CHERPYS":
                     {
                         AxC06BDCtl.AxfrmYSBDQS formCHERPYS = (AxC06BDCtl.AxfrmYSBDQS)m_CommonHost;
-                        bool bResult_CHERPYS = formCHERPYS.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        bool bResult_CHERPYS = formCHERPYS.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_CHERPYS)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
                     }
                 case "FX_ERP|CHERPDJHZ":
                     {
-                        AxC06BDCtl.AxfrmDJHZBDQS formCHERPZYS = (AxC06BDCtl.AxfrmDJHZBDQS)m_CommonHost;
-                        bool bResult_CHERPDJHZ = formCHERPZYS.InitFrm(varTemp, m_SColProp,
-                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref temp);
+                        AxC06BDCtl.AxfrmDJHZBDQS formCHERPDJHZ = (AxC06BDCtl.AxfrmDJHZBDQS)m_CommonHost;
+                        bool bResult_CHERPDJHZ = formCHERPDJHZ.InitFrm(m_Parameter, m_SColProp,
+                            m_sOFormula, m_sFormula, m_sFormulaDisp, ref sError);
                         if (!bResult_CHERPDJHZ)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1618,10 +1616,10 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|CHGINP":
                     {
                         AxC06BDCtl.AxfrmBDInput formCHGINP = (AxC06BDCtl.AxfrmBDInput)m_CommonHost;
-                        bool bResult_CHGINP = formCHGINP.InitFrm(varTemp, ref temp);
+                        bool bResult_CHGINP = formCHGINP.InitFrm(m_Parameter, ref sError);
                         if (!bResult_CHGINP)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1634,11 +1632,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     m_sFormula = m_sFormula.Replace("{", "").Replace("}", "");
 
                     AxC06GDCtl.AxfrmSubTabQSSet formSubTabQS = (AxC06GDCtl.AxfrmSubTabQSSet)m_CommonHost;
-                    bool bResult = formSubTabQS.InitFrm(varTemp, m_sFormula, ref temp);
+                    bool bResult = formSubTabQS.InitFrm(m_Parameter, m_sFormula, ref sError);
 
                     if (!bResult)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1647,11 +1645,11 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 //维度取数控件窗体
                 case "FX_ERP|FXQSSET":
                     AxC06DIMCtl.AxfrmDIMQS formDIMQS = (AxC06DIMCtl.AxfrmDIMQS)m_CommonHost;
-                    bool bResultQS = formDIMQS.InitFrm(varTemp,m_sFormula, ref temp);
+                    bool bResultQS = formDIMQS.InitFrm(m_Parameter,m_sFormula, ref sError);
 
                     if (!bResultQS)
                     {
-                        MsgBox(temp);
+                        MsgBox(sError);
                         return;
                     }
                     break;
@@ -1662,18 +1660,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                         // formula. The second argument is 0 or 1, as the inline notes record for
                         // each mode. A failure there stops before the form is initialised.
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmZHRowQS formZHRowQS = (AxC06DIMCtl.AxfrmZHRowQS)m_CommonHost;
-                        bool bResultZH1 = formZHRowQS.InitFrm(varTemp, ref temp);
+                        bool bResultZH1 = formZHRowQS.InitFrm(m_Parameter, ref sError);
                         if (!bResultZH1)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1681,18 +1679,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSZH1":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmZHColQS formZHColQS = (AxC06DIMCtl.AxfrmZHColQS)m_CommonHost;
-                        bool bResultZH2 = formZHColQS.InitFrm(varTemp, ref temp);
+                        bool bResultZH2 = formZHColQS.InitFrm(m_Parameter, ref sError);
                         if (!bResultZH2)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1700,18 +1698,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSYW00":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmYWRowQS0 formYWRowQS0 = (AxC06DIMCtl.AxfrmYWRowQS0)m_CommonHost;
-                        bool bResultYW0 = formYWRowQS0.InitFrm(varTemp, ref temp);
+                        bool bResultYW0 = formYWRowQS0.InitFrm(m_Parameter, ref sError);
                         if (!bResultYW0)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1719,18 +1717,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSYW01":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmYWRowQS1 formYWRowQS1 = (AxC06DIMCtl.AxfrmYWRowQS1)m_CommonHost;
-                        bool bResultYW0 = formYWRowQS1.InitFrm(varTemp, ref temp);
+                        bool bResultYW0 = formYWRowQS1.InitFrm(m_Parameter, ref sError);
                         if (!bResultYW0)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1738,18 +1736,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSYW10":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmYWColQS0 formYWColQS0 = (AxC06DIMCtl.AxfrmYWColQS0)m_CommonHost;
-                        bool bResultYW0 = formYWColQS0.InitFrm(varTemp, ref temp);
+                        bool bResultYW0 = formYWColQS0.InitFrm(m_Parameter, ref sError);
                         if (!bResultYW0)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1758,17 +1756,17 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
                         //01 = 科目维度-用友末级模式
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmYWColQS1 formYWColQS1 = (AxC06DIMCtl.AxfrmYWColQS1)m_CommonHost;
-                        bool bResultYW0 = formYWColQS1.InitFrm(varTemp, ref temp);
+                        bool bResultYW0 = formYWColQS1.InitFrm(m_Parameter, ref sError);
                         if (!bResultYW0)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1776,18 +1774,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSYS0":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmYSBZRowQS formYSBZRowQS = (AxC06DIMCtl.AxfrmYSBZRowQS)m_CommonHost;
-                        bool bResultYS1 = formYSBZRowQS.InitFrm(varTemp, ref temp);
+                        bool bResultYS1 = formYSBZRowQS.InitFrm(m_Parameter, ref sError);
                         if (!bResultYS1)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1795,18 +1793,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSYS1":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmYSBZColQS formYSBZColQS = (AxC06DIMCtl.AxfrmYSBZColQS)m_CommonHost;
-                        bool bResultYS2 = formYSBZColQS.InitFrm(varTemp, ref temp);
+                        bool bResultYS2 = formYSBZColQS.InitFrm(m_Parameter, ref sError);
                         if (!bResultYS2)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1814,18 +1812,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDXYWYS0":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDXYWYSRowQS formDXYWYSRowQS = (AxC06DIMCtl.AxfrmDXYWYSRowQS)m_CommonHost;
-                        bool bResultDXYWYS1 = formDXYWYSRowQS.InitFrm(varTemp, ref temp);
+                        bool bResultDXYWYS1 = formDXYWYSRowQS.InitFrm(m_Parameter, ref sError);
                         if (!bResultDXYWYS1)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1833,18 +1831,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDXYWYS1":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDXYWYSColQS formDXYWYSColQS = (AxC06DIMCtl.AxfrmDXYWYSColQS)m_CommonHost;
-                        bool bResultDXYWYS2 = formDXYWYSColQS.InitFrm(varTemp, ref temp);
+                        bool bResultDXYWYS2 = formDXYWYSColQS.InitFrm(m_Parameter, ref sError);
                         if (!bResultDXYWYS2)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1852,18 +1850,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZ00":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZColQS formDJHZColQS00 = (AxC06DIMCtl.AxfrmDJHZColQS)m_CommonHost;
-                        bool bResultDJHZ00 = formDJHZColQS00.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ00 = formDJHZColQS00.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ00)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1871,18 +1869,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZ01":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZRowQS formDJHZRowQS01 = (AxC06DIMCtl.AxfrmDJHZRowQS)m_CommonHost;
-                        bool bResultDJHZ01 = formDJHZRowQS01.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ01 = formDJHZRowQS01.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ01)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1890,18 +1888,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZ10":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZRowQS formDJHZRowQS10 = (AxC06DIMCtl.AxfrmDJHZRowQS)m_CommonHost;
-                        bool bResultDJHZ10 = formDJHZRowQS10.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ10 = formDJHZRowQS10.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ10)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1909,18 +1907,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZ11":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZColQS formDJHZColQS11 = (AxC06DIMCtl.AxfrmDJHZColQS)m_CommonHost;
-                        bool bResultDJHZ11 = formDJHZColQS11.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ11 = formDJHZColQS11.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ11)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1928,18 +1926,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZMULTI00":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZColMulti frmDJHZColMulti = (AxC06DIMCtl.AxfrmDJHZColMulti)m_CommonHost;
-                        bool bResultDJHZ01 = frmDJHZColMulti.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ01 = frmDJHZColMulti.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ01)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1947,18 +1945,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZMULTI01":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 0, ref sError);
                         //00 = 科目维度-账王和ERP月结前的
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZRowMulti frmDJHZRowMulti = (AxC06DIMCtl.AxfrmDJHZRowMulti)m_CommonHost;
-                        bool bResultDJHZ01 = frmDJHZRowMulti.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ01 = frmDJHZRowMulti.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ01)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1966,18 +1964,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZMULTI10":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZRowMulti frmDJHZRowMulti = (AxC06DIMCtl.AxfrmDJHZRowMulti)m_CommonHost;
-                        bool bResultDJHZ10 = frmDJHZRowMulti.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ10 = frmDJHZRowMulti.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ10)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -1985,18 +1983,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 case "FX_ERP|FXQSDJHZMULTI11":
                     {
                         C06DIMCtl.frmDimCommClass tFrm = new C06DIMCtl.frmDimCommClass();
-                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref temp);
+                        bool b = tFrm.InitRepDimInfo(this.m_sFormula, 1, ref sError);
                         //01 = 科目维度-用友末级模式
                         if (!b)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         AxC06DIMCtl.AxfrmDJHZColMulti frmDJHZColMulti = (AxC06DIMCtl.AxfrmDJHZColMulti)m_CommonHost;
-                        bool bResultDJHZ11 = frmDJHZColMulti.InitFrm(varTemp, ref temp);
+                        bool bResultDJHZ11 = frmDJHZColMulti.InitFrm(m_Parameter, ref sError);
                         if (!bResultDJHZ11)
                         {
-                            MsgBox(temp);
+                            MsgBox(sError);
                             return;
                         }
                         break;
@@ -2012,14 +2010,14 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
             {
                 //基本.
                 case "FX_ERP|FXERPBYWQS":
-                    AxC06GDCtl.AxfrmBasicYWQS newFrmBasicYWQS =
+                    AxC06GDCtl.AxfrmBasicYWQS formBasicYWQS =
                         (AxC06GDCtl.AxfrmBasicYWQS)m_CommonHost;
-                    newFrmBasicYWQS.AxBorderStyle = 0;
+                    formBasicYWQS.AxBorderStyle = 0;
                     break;
                 case "FX_ERP|FXERPBYWQSAI":
-                    AxC06BDCtl.AxfrmBasicQSAppend newFrmBasicQSAppend =
+                    AxC06BDCtl.AxfrmBasicQSAppend formBasicQSAppend =
                         (AxC06BDCtl.AxfrmBasicQSAppend)m_CommonHost;
-                    newFrmBasicQSAppend.AxBorderStyle = 0;
+                    formBasicQSAppend.AxBorderStyle = 0;
                     break;
 
                 //考核指标-卡片
@@ -2067,8 +2065,8 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     formFXERPExtend.AxBorderStyle = 0;
                     break;
                 case "FX_ERP|FXERPDJHZ":
-                    AxC06GDCtl.AxfrmDJHZQSSet formFXERPDJHz = (AxC06GDCtl.AxfrmDJHZQSSet)m_CommonHost;
-                    formFXERPDJHz.AxBorderStyle = 0;
+                    AxC06GDCtl.AxfrmDJHZQSSet formFXERPDJHZ = (AxC06GDCtl.AxfrmDJHZQSSet)m_CommonHost;
+                    formFXERPDJHZ.AxBorderStyle = 0;
                     break;
                 case "FX_ERP|FXERPGZM":
                     AxC06GDCtl.AxfrmGZMHZQSSet form_FXERPGZM = (AxC06GDCtl.AxfrmGZMHZQSSet)m_CommonHost;
@@ -2084,15 +2082,15 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                 
                 //用友新增
                 case "FX_ERP|FXERPAI":
-                    AxC06BDCtl.AxfrmYSAPPENDQS new_FXERPAI =
+                    AxC06BDCtl.AxfrmYSAPPENDQS formFXERPAI =
                         (AxC06BDCtl.AxfrmYSAPPENDQS)m_CommonHost;
-                    new_FXERPAI.AxBorderStyle = 0;
+                    formFXERPAI.AxBorderStyle = 0;
                     break;
                 //用友新增-公共
                 case "FX_ERP|FXERPAIC":
-                    FX_ERP_Client.SetAddItemCommonFetchNew new_formFXERPAIC =
+                    FX_ERP_Client.SetAddItemCommonFetchNew formFXERPAIC =
                         (FX_ERP_Client.SetAddItemCommonFetchNew)m_CommonHost;
-                    new_formFXERPAIC.BorderStyle = BorderStyle.None;
+                    formFXERPAIC.BorderStyle = BorderStyle.None;
                     break;
                 //用友预算执行情况
                 case "FX_ERP|FXERPYSZXQSSET":
@@ -2166,8 +2164,8 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
                     }
                 case "FX_ERP|CHERPDJHZ":
                     {
-                        AxC06BDCtl.AxfrmDJHZBDQS formCHERPZYS = (AxC06BDCtl.AxfrmDJHZBDQS)m_CommonHost;
-                        formCHERPZYS.AxBorderStyle = 0;
+                        AxC06BDCtl.AxfrmDJHZBDQS formCHERPDJHZ = (AxC06BDCtl.AxfrmDJHZBDQS)m_CommonHost;
+                        formCHERPDJHZ.AxBorderStyle = 0;
                         break;
                     }
 
