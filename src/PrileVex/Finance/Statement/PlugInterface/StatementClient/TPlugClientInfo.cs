@@ -414,18 +414,18 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
             sError = "";
             try
             {
-                TPlugInClientCCtrl tb1 = new TPlugInClientCCtrl();
-                DataSet DataSetEnv = new DataSet();
-                // The query result is loaded into DataSetEnv. When GetData reports failure, its
+                TPlugInClientCCtrl clientCtrl = new TPlugInClientCCtrl();
+                DataSet dsAccount = new DataSet();
+                // The query result is loaded into dsAccount. When GetData reports failure, its
                 // own message already sits in sError and is passed back unchanged.
-                if (!tb1.GetData("", "ACCOUNT", DataBaseSrc, ref DataSetEnv, ref sError))
+                if (!clientCtrl.GetData("", "ACCOUNT", DataBaseSrc, ref dsAccount, ref sError))
                 {
                     return false;
                 }
                 bool bFind = false;
                 // Only the first table is read. If no table comes back, the indexer throws and the
                 // catch below turns that into a false result.
-                foreach (DataRow dr in DataSetEnv.Tables[0].Rows)
+                foreach (DataRow dr in dsAccount.Tables[0].Rows)
                 {
                     // The names are compared after trimming both sides and ignoring case, so " abc
                     // " matches "ABC". A null sAccountName throws here and ends up as the caught
@@ -451,7 +451,7 @@ namespace PrileVex.Finance.Statement.PlugInterface.StatementClient
             {
                 // All exceptions are folded into the message text, so callers see only false and a
                 // string, never the exception type.
-                sError = e.Message.ToString();
+                sError = e.Message;
                 return false;
             }
         }
