@@ -20,9 +20,9 @@ namespace FX_ERP_Client
             InitializeComponent();
         }
 
-        public bool InitFrm(string sParma, string m_SColProp, string m_sOFormula, string m_sFormula, string m_sFormulaDisp, string sColumnXML, out string sErrorMsg)
+        public bool InitFrm(string sParam, string sColProp, string sOFormula, string sFormula, string sFormulaDisp, string sColumnXML, out string sErrorMsg)
         {
-            sERPParameter = sParma;
+            sERPParameter = sParam;
             // Attaches the button editor at run time, so every cell in the formula column shows
             // the button.
             gcFormulaDisp.ColumnEdit = repositoryItemButtonEdit1;
@@ -51,15 +51,15 @@ namespace FX_ERP_Client
 
 
             DecodeAndZipCtrl dz = new DecodeAndZipCtrl();
-            SortedList<string, string> slFormulaID = AnalyseFormula(m_sFormula);
-            SortedList<string, string> slFormulaDisp = AnalyseFormulaDisp(m_sFormulaDisp);
+            SortedList<string, string> slFormulaID = AnalyseFormula(sFormula);
+            SortedList<string, string> slFormulaDisp = AnalyseFormulaDisp(sFormulaDisp);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 // Non-numeric columns default to the unit-name option while nothing is stored yet;
                 // once formulas are stored, a column missing from them was cleared. Numeric columns
                 // (type 5) are reset to DBNull below, so with no stored formula they open the editor
                 // in add mode.
-                if (string.IsNullOrEmpty(m_sFormula))
+                if (string.IsNullOrEmpty(sFormula))
                 {
                     dr["FormulaDisp"] = "本报表单位名称";
                     dr["Formula"] = "本报表单位名称";
@@ -281,12 +281,11 @@ namespace FX_ERP_Client
 
             try
             {
-                string sParam = sERPParameter;
                 XmlDocument xmlDocParam = new XmlDocument();
                 // With no resolver, loading the parameter XML does not fetch any external DTDs or
                 // entities.
                 xmlDocParam.XmlResolver = null;
-                xmlDocParam.LoadXml(sParam);
+                xmlDocParam.LoadXml(sERPParameter);
 
                 /* 获取使用公共程序数据所需参数 */
                 string sAddress = XMLOperators.getNodeValue(xmlDocParam.DocumentElement, "/Parameter/Address");
